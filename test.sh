@@ -9,6 +9,6 @@ check 'mouse 0 2\n\n\n\n\n' 2 '(0, 1, 0.5) walk (0, 0, 2)'
 check 'mouse 0 2\n\n\n\n\n' 5 '(0, 1, 2) idle (0, 0, 2)'
 # a click on the Wall is ignored
 check 'mouse 0 2\nmouse 9 9\n' 2 '(0, 1, 0.5) walk (0, 0, 2)'
-# the last touch wins
-check 'touch 1 1 9 9\n' 1 '(0, 1, 0) idle (9, 0, 9)'
+# the last touch on the Ground wins
+check 'touch 1 1 2 2 9 9\n' 1 '(0, 1, 0) idle (2, 0, 2)'
 check 'escape\n\n' '1,$' PongMenu

@@ -54,12 +54,12 @@ public class Controller : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			// At most nine touches are read, and each hit overwrites the pointer, so the last
+			// At most nine touches are read, and each ground hit overwrites the pointer, so the last
 			// touch that hits wins.
 			for (int i = 0; i < 9 && i < Input.touchCount; i++)
 			{
 				ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
-				if (Physics.Raycast(ray, out rayCastHit))
+				if (Physics.Raycast(ray, out rayCastHit) && rayCastHit.transform.tag == "Ground")
 				{
 					Vector3 position = pointer.transform.position;
 					position.x = rayCastHit.point.x;

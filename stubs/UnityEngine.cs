@@ -59,7 +59,6 @@ public struct Touch
 	public Vector3 position;
 }
 
-// A frame's input: the words of one line, "escape", "mouse X Y", "touch X Y X Y ..." or "".
 public static class Input
 {
 	public static string[] frame;
