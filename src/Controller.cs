@@ -45,8 +45,6 @@ public class Controller : MonoBehaviour
 				// Only x and z are copied, so the pointer keeps its height.
 				Vector3 position = pointer.transform.position;
 				position.x = rayCastHit.point.x;
-				pointer.transform.position = position;
-				position = pointer.transform.position;
 				position.z = rayCastHit.point.z;
 				pointer.transform.position = position;
 				character.transform.LookAt(pointer.transform.position);
@@ -63,8 +61,6 @@ public class Controller : MonoBehaviour
 				{
 					Vector3 position = pointer.transform.position;
 					position.x = rayCastHit.point.x;
-					pointer.transform.position = position;
-					position = pointer.transform.position;
 					position.z = rayCastHit.point.z;
 					pointer.transform.position = position;
 					character.transform.LookAt(pointer.transform.position);
